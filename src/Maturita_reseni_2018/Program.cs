@@ -123,6 +123,9 @@ namespace Maturita_reseni_2018
             darce _dar2 = new darce(2, "B", 25, false);
             Console.WriteLine(_dar1.Vypis());
             Console.WriteLine(_dar2.Vypis());
+
+            // opakuje menu, dokud není zadáno Q
+            while (Menu()) { }
         }
     }
 }
