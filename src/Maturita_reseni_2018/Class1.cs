@@ -40,6 +40,10 @@ namespace Maturita_reseni_2018
         public int Pocet_darcu_skupiny(string _skupina)
         {
             int _ret = 0;
+            foreach (darce _d in registr)
+            {
+                if (_d.Skupina_krev.ToLower() == _skupina.ToLower()) _ret++;
+            }
             return _ret;
         }
 

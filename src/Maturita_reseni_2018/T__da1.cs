@@ -6,7 +6,7 @@ namespace Maturita_reseni_2018
         public int Id { get => _Id; private set => _Id = value; }
 
         private string _skupiny_krve;
-        public string Skupina_krev { private get => _skupiny_krve; set => _skupiny_krve = value; }
+        public string Skupina_krev { get => _skupiny_krve; set => _skupiny_krve = value; }
 
         private int _Vek;
         public int Vek { get => _Vek; private set => _Vek = value; }
