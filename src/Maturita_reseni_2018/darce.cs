@@ -5,8 +5,8 @@ namespace Maturita_reseni_2018
         private int _Id;
         public int Id { get => _Id; private set => _Id = value; }
 
-        private string _skupiny_krve;
-        public string Skupina_krev { get => _skupiny_krve; set => _skupiny_krve = value; }
+        private string _Skupina_krev;
+        public string Skupina_krev { get => _Skupina_krev; set => _Skupina_krev = value; }
 
         private int _Vek;
         public int Vek { get => _Vek; private set => _Vek = value; }

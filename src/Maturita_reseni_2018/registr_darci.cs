@@ -25,8 +25,7 @@ namespace Maturita_reseni_2018
         }
 
         /// <returns>vrací číslo dárce, pokud byl uspěšně zapsán - nebo -1, pokud již je v seznamu (a nebyl tedy přidán)</returns>
-        public int Pridej(darce _novy
-            )
+        public int Pridej(darce _novy)
         {
             if (Je_v_registru(_novy.Id)) return -1;
             else
