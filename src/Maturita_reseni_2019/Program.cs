@@ -119,15 +119,15 @@ namespace Maturita_reseni_2019
             Console.BackgroundColor = ConsoleColor.White;
             Console.ForegroundColor = ConsoleColor.Black;
             
-            bool a = true;
+            bool pokracovat = true;
 
             do
             {
 
-                a = Menu();
+                pokracovat = Menu();
 
             }
-            while (a == true);
+            while (pokracovat == true);
            
 
         }

@@ -15,13 +15,13 @@ namespace Maturita_reseni_2019
 
         bool Je_v_registru(int Id)
         {
-            bool jeno = false;
+            bool nalezen = false;
             foreach(dokument d in registr)
             {
-                if (d.Id == Id) jeno = true;
+                if (d.Id == Id) nalezen = true;
             }
 
-            return jeno;
+            return nalezen;
         }
         public int Pridej(dokument _novy)
         {
@@ -51,15 +51,15 @@ namespace Maturita_reseni_2019
 
         double Celkova_velikost()
         {
-            double cisleno = 0;
+            double soucet = 0;
             try
             {
                 foreach (dokument d in registr)
                 {
-                    cisleno = cisleno + d.Velikost;
+                    soucet = soucet + d.Velikost;
                 }
 
-                return Math.Round(cisleno/1000000.0,2);
+                return Math.Round(soucet/1000000.0,2);
 
             }
             catch (Exception)
